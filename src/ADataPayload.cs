@@ -210,7 +210,7 @@ namespace IxveFen
             bool[] featuresArr;
             uint serialNum24bits;
             byte codeDate;
-            IxveFen.FactoryTool.AEncodeSerialNum.DecodeSerial(serialNum,
+            FactoryTool.AEncodeSerialNum.DecodeSerial(serialNum,
                 out featuresArr,
                 out serialNum24bits,
                 out codeDate);
@@ -221,7 +221,7 @@ namespace IxveFen
             fCurrentSerialNumAllowsTemperature = featuresArr[0];
 
 
-            string serialNumStr = IxveFen.FactoryTool.AEncodeSerialNum.GetDisplayableSerialNum(serialNum);
+            string serialNumStr = FactoryTool.AEncodeSerialNum.GetDisplayableSerialNum(serialNum);
             // DeviceFirmware is read here, so it must be set before SetSerialNum for the firmware
             // to show in the report string.
             string seenSerialNumStr = serialNumStr + " (" + FactoryTool.AEncodeSerialNum.GetDisplayableDate(codeDate) + String.Format("/{0})", DeviceFirmware);

@@ -171,15 +171,13 @@ namespace IxveFen {
                 }
             }
             finally {
-                // Listeners are told before the empty-list fallback below runs, so during the
-                // event MissionCount can be zero.
-                if (DataPayloadChange != null) {
-                    DataPayloadChange(this, EventArgs.Empty);
-                }
                 // Keeps DataPayload usable after a file with no missions by leaving one empty
-                // mission.
+                // mission, before listeners read it.
                 if (fDataPayloads.Count == 0) {
                     fDataPayloads.Add(new ADataPayload());
+                }
+                if (DataPayloadChange != null) {
+                    DataPayloadChange(this, EventArgs.Empty);
                 }
             }
         }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
 using System.Drawing.Printing;
-using PRIRIRIOCommon;
 using System.IO;
 using System.Data;
 using System.Text;

@@ -10,39 +10,39 @@ namespace IxveFen
             //
             // write out the temperature records, impacts, and start/stop date to the base
             //
-            outputStream.WriteByte((byte)Ltags.SET_TEMP_AL_OP);
+            outputStream.WriteByte((byte)MissionCommand.SetMinTemp);
             // Each record is a tag byte, a length byte, then exactly that many payload bytes; the
             // length must match the bytes that follow.
             outputStream.WriteByte((byte)1);
-            // Adding 0.5 before the cast rounds to the nearest whole degree, e.g. 22.6 becomes
-            // 23.1 and is stored as 23.
-            outputStream.WriteByte((byte)(minTempDegC + 0.5));
+            // Rounds to the nearest whole degree, below zero too: 22.6 is stored as 23 and -5 as
+            // -5 (0xFB), which the device reads back as a signed byte.
+            outputStream.WriteByte((byte)(int)Math.Round(minTempDegC, MidpointRounding.AwayFromZero));
 
-            outputStream.WriteByte((byte)Ltags.SET_TEMP_AL_HI);
+            outputStream.WriteByte((byte)MissionCommand.SetMaxTemp);
             outputStream.WriteByte((byte)1);
-            outputStream.WriteByte((byte)(maxTempDegC + 0.5));
+            outputStream.WriteByte((byte)(int)Math.Round(maxTempDegC, MidpointRounding.AwayFromZero));
 
-            outputStream.WriteByte((byte)Ltags.SET_TEMP_LOG_INTERVAL);
+            outputStream.WriteByte((byte)MissionCommand.SetLogDeltaTemp);
             outputStream.WriteByte((byte)1);
-            outputStream.WriteByte((byte)(deltaTempDegC + 0.5));
+            outputStream.WriteByte((byte)(int)Math.Round(deltaTempDegC, MidpointRounding.AwayFromZero));
 
-            outputStream.WriteByte((byte)Ltags.SET_AL_SENSOR);
+            outputStream.WriteByte((byte)MissionCommand.SetImpactAlarmThreshold);
             // One byte per axis, in the order X, Y, Z.
             outputStream.WriteByte((byte)3);
             outputStream.WriteByte((byte)(impactAlarmXGs + 0.5));
             outputStream.WriteByte((byte)(impactAlarmYGs + 0.5));
             outputStream.WriteByte((byte)(impactAlarmZGs + 0.5));
-            outputStream.WriteByte((byte)Ltags.SET_IMPACT_LOG_SENSOR);
+            outputStream.WriteByte((byte)MissionCommand.SetImpactLogThreshold);
             outputStream.WriteByte((byte)3);
             outputStream.WriteByte((byte)(impactLogXGs + 0.5));
             outputStream.WriteByte((byte)(impactLogYGs + 0.5));
             outputStream.WriteByte((byte)(impactLogZGs + 0.5));
 
-            outputStream.WriteByte((byte)Ltags.SET_RTC_TIME);
+            outputStream.WriteByte((byte)MissionCommand.SetMissionStartDateUtc);
             outputStream.WriteByte((byte)StructSize.Datestamp);
             WriteDateTime(outputStream, startDateUtc);
 
-            outputStream.WriteByte((byte)Ltags.SET_LOG_STOP_TIME);
+            outputStream.WriteByte((byte)MissionCommand.SetMissionEndDateUtc);
             outputStream.WriteByte((byte)StructSize.Datestamp);
             WriteDateTime(outputStream, endDateUtc);
 

@@ -7,6 +7,7 @@ using System.Drawing.Imaging;
 // image allowing any arbitrarily shaped art to appear to float on the Winform.
 //
 // Supports an AlphaMultiplier that enables the image to be faded on screen.
+namespace IxveFen {
 public class ATransparentPicture : Control
 {
     readonly Timer refresher;
@@ -162,4 +163,5 @@ public class ATransparentPicture : Control
             }
         }
     }
+}
 }
