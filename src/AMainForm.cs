@@ -809,7 +809,9 @@ namespace IxveFen {
       button.TextAlign = ContentAlignment.MiddleRight;
       button.ImageAlign = ContentAlignment.MiddleLeft;
       button.Font = new Font("Arial", 14);
-      using (var g = button.CreateGraphics()) {
+      // Measured on the screen, not on the button: under Mono a hidden button whose handle is made
+      // before its form's is never shown, and Reset zoom starts hidden.
+      using (var g = Graphics.FromHwnd(IntPtr.Zero)) {
         // The width fits the text in the new font, plus the image, plus 20 px of padding. The
         // button must have an Image, or this line throws.
         button.Width = (int)g.MeasureString(button.Text, button.Font).Width + button.Image.Width + 20;
