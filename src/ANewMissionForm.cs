@@ -93,8 +93,8 @@ namespace IxveFen
         void SetDefaultTimeSelections()
         {
             // Set to right now at home (or at least remembered time zone)
-            var homeTimeZone = (int)fStartTimeZone.SelectedValue / 100d;
-            var destTimeZone = (int)fEndTimeZone.SelectedValue / 100d;
+            var homeTimeZone = UtcOffsetHours(fStartTimeZone.SelectedValue);
+            var destTimeZone = UtcOffsetHours(fEndTimeZone.SelectedValue);
             var now = DateTime.UtcNow.AddHours(homeTimeZone);
             // The end defaults to one day ahead in the destination zone, so the end is after the
             // start by default.
@@ -106,10 +106,18 @@ namespace IxveFen
             fEndTime.Value = tomorrow; ;
         }
 
+        // A zone's value packs hours and minutes as hh * 100 + mm, so 530 is 5.5 hours and -430 is
+        // -4.5 hours.
+        static double UtcOffsetHours(object packedOffset)
+        {
+            int value = (int)packedOffset;
+            return value / 100 + value % 100 / 60d;
+        }
+
         void GetTimeSelections(out DateTime startTimeUtc, out DateTime endTimeUtc)
         {
-            var homeTimeZone = (int)fStartTimeZone.SelectedValue / 100d;
-            var destTimeZone = (int)fEndTimeZone.SelectedValue / 100d;
+            var homeTimeZone = UtcOffsetHours(fStartTimeZone.SelectedValue);
+            var destTimeZone = UtcOffsetHours(fEndTimeZone.SelectedValue);
 
             // The date comes from one picker and the time of day from the other.
             var startLocal = fStartDate.Value.Date + fStartTime.Value.TimeOfDay;
