@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace IxveFen.Tests {
+  public class ParserTests {
+    static ADevice Load(MissionFile file) {
+      return Load(file.Bytes);
+    }
+
+    static ADevice Load(byte[] bytes) {
+      var device = new ADevice();
+      device.LoadFromStream(new MemoryStream(bytes));
+      return device;
+    }
+
+    static ADataPayload.AEntry[] Impacts(ADevice device) {
+      return device.DataPayload.Items().Where(entry => entry.EventId == EventId.Shock).ToArray();
+    }
+
+    [Fact]
+    public void FirmwareDecidesTheImpactLayoutAndOldFirmwareIsRefused() {
+      var longImpact = Impacts(Load(new MissionFile().Start(MissionFile.kStartUtc, firmware: 0x12).Impact(1000, 300, 0, 0, durationMs: 250))).Single();
+      Assert.Equal(3.0f, longImpact.XPeakG);
+      Assert.Equal(250u, longImpact.ImpactDurationMs);
+
+      // Firmware 0x11 reads the short layout and skips the rest of the record.
+      var shortImpact = Impacts(Load(new MissionFile().Start(MissionFile.kStartUtc, firmware: 0x11).Impact(1000, 300, 0, 0, durationMs: 250).Impact(2000, 100, 0, 0))).ToArray();
+      Assert.Equal(new[] { 3.0f, 1.0f }, shortImpact.Select(entry => entry.XPeakG));
+      Assert.Equal(0u, shortImpact[0].ImpactDurationMs);
+
+      var refused = Load(new MissionFile().Start(MissionFile.kStartUtc, firmware: 0x10).Impact(1000, 300, 0, 0));
+      Assert.Equal(1, refused.MissionCount);
+      Assert.Empty(refused.DataPayload.Items());
+    }
+
+    [Fact]
+    public void DamagedInputKeepsWhatCameBeforeAndImpossibleDatesFallBack() {
+      int entries = Load(MissionFile.OneMission().Bytes).DataPayload.Items().Count();
+      byte[] cutShort = MissionFile.OneMission().Bytes.Concat(new byte[] { (byte)DeviceEvent.ShockExceeded, 14, 1, 2 }).ToArray();
+      Assert.Equal(entries, Load(cutShort).DataPayload.Items().Count());
+
+      // Month 0 in the nominal start and hour 25 in the reference start: both become 2000-01-01.
+      byte[] noDates = new MissionFile().Start(MissionFile.kStartUtc).Bytes;
+      noDates[2 + 4] = 0x00;
+      noDates[2 + 24 + 2] = 0x25;
+      var payload = Load(noDates).DataPayload;
+      Assert.Equal(new DateTime(2000, 1, 1), payload.GetMissionParams().MissionStartDateTimeUtc);
+      Assert.Equal(0, payload.Items().First(entry => entry.HasTemperature()).OffsetMillisecs);
+    }
+
+    [Fact]
+    public void SerialWithoutTemperatureFlagDropsTemperatures() {
+      var device = Load(new MissionFile().Start(MissionFile.kStartUtc, keepsTemperatures: false)
+        .Temperature(DeviceEvent.MaxTempExceeded, 1000, 45).Impact(2000, 300, 0, 0));
+      Assert.DoesNotContain(device.DataPayload.Items(), entry => entry.HasTemperature());
+      Assert.Single(Impacts(device));
+    }
+  }
+}
