@@ -17,6 +17,7 @@ namespace IxveFen.Tests {
     internal Action<Form> OnDialog;
     readonly Timer fTimer = new Timer { Interval = 20 };
     readonly HashSet<Form> fSeen = new HashSet<Form>();
+    readonly DateTime fStarted = DateTime.Now;
 
     internal Pilot() {
       fTimer.Tick += Tick;
@@ -36,6 +37,9 @@ namespace IxveFen.Tests {
         } else if (form.Modal && OnDialog != null && fSeen.Add(form)) {
           // After this tick returns, so that the ticks go on inside a dialog the handler opens.
           form.BeginInvoke(OnDialog, form);
+        } else if (form.Modal && DateTime.Now - fStarted > TimeSpan.FromSeconds(30)) {
+          // A window no test expected (an error dialog, say): close it rather than wait forever.
+          form.Close();
         }
       }
     }

@@ -22,7 +22,7 @@ namespace IxveFen.Tests {
         Assert.True(window.Get<RadioButton>("fLeftGraphTemp").Checked);
 
         string graph = Print(() => window.Click("fPrintGraphBtn"));
-        Assert.Equal(1, Regex.Matches(File.ReadAllText(graph), "/Type */Page[^s]").Count);
+        Assert.Single(Regex.Matches(File.ReadAllText(graph), "/Type */Page[^s]"));
       }
     }
 
