@@ -19,9 +19,9 @@ namespace IxveFen {
         internal static Dictionary<string, ALanguageInfo> sLanguageInfos;
         internal static Dictionary<string, Dictionary<string, string>> sTranslationsByTwoLettercode;
         /// <summary>
-        /// Languages sheet: column 0 from row 1 holds each language code, row 0 from column 1 holds
-        /// the codes the names are given in, and each cell is that language's name in that other
-        /// language.
+        /// Languages sheet: column 0 from row 1 holds the codes the names are given in, row 0 from
+        /// column 1 holds each language code, and each cell is the column's language named in the
+        /// row's language (row en, column de: "German").
         /// </summary>
         internal static void LoadLanguageInfos(Worksheet worksheet) {
             sLanguageInfos = new Dictionary<string, ALanguageInfo>();

@@ -56,6 +56,7 @@ namespace IxveFen
             this.fLeftSidePic.Location = new System.Drawing.Point(0, 0);
             this.fLeftSidePic.Name = "fLeftSidePic";
             this.fLeftSidePic.Size = new System.Drawing.Size(250, 400);
+            this.fLeftSidePic.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.fLeftSidePic.TabIndex = 0;
             this.fLeftSidePic.TabStop = false;
             // 
