@@ -14,7 +14,7 @@ namespace IxveFen
             // Each record is a tag byte, a length byte, then exactly that many payload bytes; the
             // length must match the bytes that follow.
             outputStream.WriteByte((byte)1);
-            // Rounds to the nearest whole degree, below zero too: 22.6 is stored as 23 and -5 as
+            // Rounds to the nearest whole degree, below zero too: 22.6 is stored as 23 and -5.4 as
             // -5 (0xFB), which the device reads back as a signed byte.
             outputStream.WriteByte((byte)(int)Math.Round(minTempDegC, MidpointRounding.AwayFromZero));
 
