@@ -489,12 +489,11 @@ namespace IxveFen
                 //diag: output byte log exception
                 if (byteLogStream != null)
                 {
-                    // The error text goes into the byte log, and the exception is rethrown only
-                    // while that log is open.
+                    // The error text goes into the byte log; the exception is rethrown either way.
                     byte[] data = new UTF8Encoding(true).GetBytes("ERROR OCCURRED!!!!\r\n" + err.ToString());
                     byteLogStream.Write(data, 0, data.Length);
-                    throw;
                 }
+                throw;
             }
             finally
             {
@@ -503,13 +502,13 @@ namespace IxveFen
                     byteLogStream.Close();
                     byteLogStream = null;
                 }
+
+                // Runs after normal end of stream, a read failure or a parse error, closing the last mission.
+                currentMission().EndOfMission();
+                //finish the last mission:
+
+                fDeviceEventHandler.EndOfFile();
             }
-
-            // Runs after normal end of stream or after a read failure, closing the last mission.
-            currentMission().EndOfMission();
-            //finish the last mission:
-
-            fDeviceEventHandler.EndOfFile();
         }
 
         /// <summary>

@@ -5,13 +5,17 @@ using Xunit;
 
 namespace IxveFen.Tests {
   public class ParserTests {
-    static ADevice Load(MissionFile file) {
-      return Load(file.Bytes);
+    static ADevice Load(MissionFile file, params string[] messages) {
+      return Load(file.Bytes, messages);
     }
 
-    static ADevice Load(byte[] bytes) {
+    /// <summary>Loads the bytes and checks the message boxes that come up on the way.</summary>
+    static ADevice Load(byte[] bytes, params string[] messages) {
       var device = new ADevice();
-      device.LoadFromStream(new MemoryStream(bytes));
+      using (var pilot = new Pilot()) {
+        device.LoadFromStream(new MemoryStream(bytes));
+        Assert.Equal(messages, pilot.Messages);
+      }
       return device;
     }
 
@@ -30,7 +34,7 @@ namespace IxveFen.Tests {
       Assert.Equal(new[] { 3.0f, 1.0f }, shortImpact.Select(entry => entry.XPeakG));
       Assert.Equal(0u, shortImpact[0].ImpactDurationMs);
 
-      var refused = Load(new MissionFile().Start(MissionFile.kStartUtc, firmware: 0x10).Impact(1000, 300, 0, 0));
+      var refused = Load(new MissionFile().Start(MissionFile.kStartUtc, firmware: 0x10).Impact(1000, 300, 0, 0), ALocal.kThisIsTheIncorrectSoftwareVersion + " (fw: 0x10)");
       Assert.Equal(1, refused.MissionCount);
       Assert.Empty(refused.DataPayload.Items());
     }
@@ -38,8 +42,22 @@ namespace IxveFen.Tests {
     [Fact]
     public void DamagedInputKeepsWhatCameBeforeAndImpossibleDatesFallBack() {
       int entries = Load(MissionFile.OneMission().Bytes).DataPayload.Items().Count();
+      // A record that the end of the file cuts off ends the reading without a word.
       byte[] cutShort = MissionFile.OneMission().Bytes.Concat(new byte[] { (byte)DeviceEvent.ShockExceeded, 14, 1, 2 }).ToArray();
       Assert.Equal(entries, Load(cutShort).DataPayload.Items().Count());
+      // A whole record too short for its fields keeps the missions before it, with a warning.
+      byte[] damaged = MissionFile.OneMission().Bytes.Concat(new byte[] { (byte)DeviceEvent.ShockExceeded, 3, 1, 2, 3 }).ToArray();
+      var partial = Load(damaged, ALocal.kAnErrorOccurredReadingTheMissionDataFileOnlyPartialResultsAreAvailable);
+      Assert.Equal(1, partial.MissionCount);
+      Assert.Equal(entries, partial.DataPayload.Items().Count());
+      // When the first record is already too short, nothing can be read.
+      using (var pilot = new Pilot()) {
+        var device = new ADevice();
+        string path = pilot.PendingFile = new MissionFile().Record(DeviceEvent.Start, new byte[] { 1, 2, 3 }).Save();
+        Assert.True(device.ShowOpenFileDialog(null));
+        Assert.Equal(new[] { ALocal.kUnableToReadMissionDataFile + " (" + path + ")" }, pilot.Messages);
+        Assert.Empty(device.DataPayload.Items());
+      }
 
       // Month 0 in the nominal start and hour 25 in the reference start: both become 2000-01-01.
       byte[] noDates = new MissionFile().Start(MissionFile.kStartUtc).Bytes;
