@@ -1092,6 +1092,8 @@ namespace IxveFen {
       if (!isChartOnly) {
         if (savedLeftBtn != null) savedLeftBtn.Checked = true;
         if (savedRightBtn != null) savedRightBtn.Checked = true;
+        // Setting Checked raises no Click, so the chart is rebuilt here as a click would.
+        RadioBtnsClicked(fLeftSideRadioBtns, fRightSideRadioBtns);
       }
     }
 

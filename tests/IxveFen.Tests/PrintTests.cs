@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
 
 namespace IxveFen.Tests {
@@ -20,6 +21,11 @@ namespace IxveFen.Tests {
         Assert.Contains("Mission Summary", firstPage);
         Assert.Contains("03/02/2026 08:00", firstPage);
         Assert.True(window.Get<RadioButton>("fLeftGraphTemp").Checked);
+        Assert.True(window.Get<RadioButton>("fRightGraphXImp").Checked);
+        // The chart is drawn again for those choices: temperatures on the left, X impacts on the right.
+        var chart = window.Get<Chart>("fChart");
+        Assert.Equal(new[] { 68.0, 77.0, 50.0, 50.0 }, chart.Series[0].Points.Select(p => p.YValues[0]));
+        Assert.Equal(1.5, chart.Series[1].Points.Max(p => p.YValues[0]));
 
         string graph = Print(() => window.Click("fPrintGraphBtn"));
         Assert.Single(Regex.Matches(File.ReadAllText(graph), "/Type */Page[^s]"));
