@@ -267,9 +267,9 @@ namespace IxveFen
         }
 
         internal DateTime GetLocalDateTime (long offsetMillisecs) {
-            // The mission start is converted to local time once and then offset, so a
-            // daylight-saving change inside the mission is not applied to the later entries.
-            return fMissionParams.MissionStartDateTimeUtc.ToLocalTime().AddMilliseconds(offsetMillisecs);
+            // The offset is added in UTC before converting, so a daylight-saving change inside the
+            // mission applies to the entries after it.
+            return fMissionParams.MissionStartDateTimeUtc.AddMilliseconds(offsetMillisecs).ToLocalTime();
         }
 
         /// <summary>

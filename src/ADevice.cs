@@ -37,13 +37,15 @@ namespace IxveFen {
                         OpenFile(openFileDialog.FileName);
                     }
                     catch (Exception) {
-                        // Calls DataPayload, which indexes fDataPayloads at fMissionIndex, so it
-                        // depends on LoadFromStream having left at least one entry.
-                        if (DataPayload.Items().Count() > 0) {
+                        // OpenFile empties the list first, so it is empty here when the file could
+                        // not be opened, and DataPayload is read only when a mission is there.
+                        if (fDataPayloads.Count > 0 && DataPayload.Items().Count() > 0) {
                             MessageBox.Show(modalParent, ALocal.kAnErrorOccurredReadingTheMissionDataFileOnlyPartialResultsAreAvailable + " (" + openFileDialog.FileName + ")", ALocal.kErrorRetrievingMissionPayload, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
                         else {
                             MessageBox.Show(modalParent, ALocal.kUnableToReadMissionDataFile + " (" + openFileDialog.FileName + ")", ALocal.kErrorRetrievingMissionPayload, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            // The main window that follows needs a mission to show.
+                            GetMissionHandler();
                         }
                     }
                 }
@@ -75,7 +77,7 @@ namespace IxveFen {
                             try {
                                 // The volume label match ignores case, so "DIGI-SHOCK" and
                                 // "Digi-Shock" both match.
-                                if (drive.VolumeLabel.ToLower() == "digi-shock") {
+                                if (drive.VolumeLabel.ToLowerInvariant() == "digi-shock") {
                                     lock (this) {
                                         fDefaultSearchPath = drive.RootDirectory.FullName;
                                         isFound = true;
@@ -119,9 +121,8 @@ namespace IxveFen {
                     }
                     else {
                         MessageBox.Show(parentForm, ALocal.kCannotFindTheFile + " (" + filePath + ")", ALocal.kUnableToReadMissionDataFile, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        // LoadFromStream already adds an empty mission when nothing parses, so
-                        // when the file opened this adds a second one; when File.OpenRead fails it
-                        // is the only one.
+                        // OpenFile empties the list before File.OpenRead, so when the file could
+                        // not be opened this is the only mission.
                         fDataPayloads.Add(new ADataPayload());
                     }
                 }
@@ -135,10 +136,12 @@ namespace IxveFen {
 
         /// <summary>
         /// The path is stored before opening so the settings writers target the same folder even if
-        /// the open fails.
+        /// the open fails; the last file's missions are dropped first, so none of them is taken
+        /// for this file's.
         /// </summary>
         internal void OpenFile(string fileName) {
             fFileName = fileName;
+            ClearAllContents();
             using (var stream = File.OpenRead(fFileName)) {
                 LoadFromStream(stream);
             }
@@ -161,9 +164,9 @@ namespace IxveFen {
                 MessageBox.Show(ex.Message, ALocal.kErrorRetrievingMissionPayload, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             catch {
-                // DataPayload indexes the list directly, so if the parser failed before adding any
-                // mission this throws out of the catch block.
-                if (DataPayload.Items().Any()) {
+                // DataPayload indexes the list directly, so it is read only when the parser added
+                // a mission before it failed.
+                if (fDataPayloads.Count > 0 && DataPayload.Items().Any()) {
                     MessageBox.Show(ALocal.kAnErrorOccurredReadingTheMissionDataFileOnlyPartialResultsAreAvailable, ALocal.kErrorRetrievingMissionPayload, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else {

@@ -429,12 +429,11 @@ namespace IxveFen {
       try {
         TimeSpan diff = payloadEndDate.Subtract(payloadStartDate);
         // The unit depends on the span. More than 4 days shows whole days. Between 2 and 4 days
-        // shows days with one decimal. 60 hours or more shows hours, but since 60 hours is over 2
-        // days the day branch always catches it first, so in practice the rest shows minutes. For
-        // example, 36 hours shows "2160.0 min".
+        // shows days with one decimal. 60 minutes or more shows hours, so 36 hours shows
+        // "36.0 hours". The rest shows minutes.
         if (diff.TotalDays > 4) durationStr = String.Format("{0:0} days", (int)diff.TotalDays);
         else if (diff.TotalDays > 2) durationStr = String.Format("{0:0.0} days", diff.TotalDays);
-        else if (diff.TotalHours >= 60) durationStr = String.Format("{0:0.0} hours", diff.TotalHours);
+        else if (diff.TotalMinutes >= 60) durationStr = String.Format("{0:0.0} hours", diff.TotalHours);
         else durationStr = String.Format("{0:0.0} min", diff.TotalMinutes);
       } catch { }
 
@@ -888,7 +887,9 @@ namespace IxveFen {
       int fontSize = (ALocal.sCurrentLanguageTwoLetterCode == "de") ? 9 : 12;
       FontStyle fontStyle = (ALocal.sCurrentLanguageTwoLetterCode == "de") ? FontStyle.Regular : FontStyle.Bold;
 
-      fLabelMissionSummary.Font = fLabelGraphs.Font = fLabelRecordedData.Font = new Font("Arial", fontSize, fontStyle, GraphicsUnit.Point);
+      // A new font is made only when the size or style changes, not on every paint.
+      if (fLabelMissionSummary.Font.SizeInPoints != fontSize || fLabelMissionSummary.Font.Style != fontStyle)
+        fLabelMissionSummary.Font = fLabelGraphs.Font = fLabelRecordedData.Font = new Font("Arial", fontSize, fontStyle, GraphicsUnit.Point);
 
       DrawLabel(e.Graphics, fLabelMissionSummary);
       DrawLabel(e.Graphics, fLabelGraphs);

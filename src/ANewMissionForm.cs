@@ -63,8 +63,8 @@ namespace IxveFen
             // has an end later than its start.
             if (ShowDialog(mainForm) == DialogResult.OK)
             {
-                // Text fields are parsed with the current culture and are not checked first, so
-                // text that isn't a number throws here.
+                // Text fields are parsed with the current culture; the Save handler has already
+                // kept the dialog open while any of them isn't a number.
                 GetTimeSelections(out startDateUtc, out endDateUtc);
 
                 minTempDegC = ADevice.DisplayUnitsToDegC(float.Parse(fTempMin.Text));
@@ -164,12 +164,19 @@ namespace IxveFen
             DateTime start;
             DateTime end;
             GetTimeSelections(out start, out end);
+            TextBox notANumber = new[] { fTempMin, fTempMax, fTempDelta, fAlarmImpactX, fLogImpactX, fAlarmImpactY, fLogImpactY, fAlarmImpactZ, fLogImpactZ }
+                .FirstOrDefault(field => !float.TryParse(field.Text, out _));
             // Equal times are rejected too. Because DialogResult is not set, the form stays open.
             if (end <= start)
             {
                 fDateWarningPic.Visible = true;
                 fEndDate.Focus();
                 // Don't let the form close!
+            }
+            else if (notANumber != null)
+            {
+                // A setpoint that isn't a number keeps the form open too, with that field focused.
+                notANumber.Focus();
             }
             else
             {

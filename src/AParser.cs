@@ -195,9 +195,9 @@ namespace IxveFen
                             firmwareVersionByte & 0x0F);
                         logLineInfo(firmwareVersionByte, String.Format("(Firmware version: {0})", FirmwareVersion));
                         fDeviceEventHandler.RecordFirmwareVer(FirmwareVersion);
-                        // True only for exactly 0x12. It selects the longer impact layout for
-                        // every later impact until the next start event.
-                        fw17OrNewer = (firmwareVersionByte == 0x12);
+                        // True for 0x12 and later. It selects the longer impact layout for every
+                        // later impact until the next start event.
+                        fw17OrNewer = (firmwareVersionByte >= 0x12);
 
                         // Firmware below 0x11 clears all recorded contents and aborts the parse.
                         if(firmwareVersionByte < 0x11)

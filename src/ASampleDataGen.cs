@@ -55,8 +55,9 @@ namespace IxveFen
             WriteInt16((short)(xGs*100));
             WriteInt16((short)(yGs*100));
             WriteInt16((short)(zGs*100));
-            // Temperature is truncated to a single byte.
-            fOutput.WriteByte((byte)degsC);
+            // Temperature is truncated to whole degrees and stored as a signed byte: -3.7 becomes
+            // -3 (0xFD).
+            fOutput.WriteByte((byte)(sbyte)degsC);
         }
 
         private void WriteInt16(Int16 value)

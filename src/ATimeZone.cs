@@ -111,9 +111,9 @@ namespace IxveFen
             yield return new ATimeZone { UtcPlusHours = 800, Name = "(UTC+08:00) Perth" };
             yield return new ATimeZone { UtcPlusHours = 800, Name = "(UTC+08:00) Taipei" };
             yield return new ATimeZone { UtcPlusHours = 800, Name = "(UTC+08:00) Ulaanbaatar" };
-            yield return new ATimeZone { UtcPlusHours = 930, Name = "(UTC+09:30) Irkutsk" };
-            yield return new ATimeZone { UtcPlusHours = 930, Name = "(UTC+09:30) Osaka, Sapporo, Tokyo" };
-            yield return new ATimeZone { UtcPlusHours = 930, Name = "(UTC+09:30) Seoul" };
+            yield return new ATimeZone { UtcPlusHours = 900, Name = "(UTC+09:00) Irkutsk" };
+            yield return new ATimeZone { UtcPlusHours = 900, Name = "(UTC+09:00) Osaka, Sapporo, Tokyo" };
+            yield return new ATimeZone { UtcPlusHours = 900, Name = "(UTC+09:00) Seoul" };
             yield return new ATimeZone { UtcPlusHours = 930, Name = "(UTC+09:30) Adelaide" };
             yield return new ATimeZone { UtcPlusHours = 930, Name = "(UTC+09:30) Darwin" };
             yield return new ATimeZone { UtcPlusHours = 1000, Name = "(UTC+10:00) Brisbane" };

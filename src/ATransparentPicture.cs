@@ -50,6 +50,7 @@ public class ATransparentPicture : Control
         // Invalidate alone would not make the parent repaint the uncovered area; recreating the
         // handle does, so the image never leaves a trail when moved.
         RecreateHandle();
+        base.OnMove(e);
     }
 
     // Our theory of operation is that the picturebox simply blits its own image if any,
@@ -78,6 +79,7 @@ public class ATransparentPicture : Control
                 0, 0, _image.Width, _image.Height,
                 GraphicsUnit.Pixel,
                 attributes);
+            attributes.Dispose();
         }
     }
 
@@ -157,9 +159,9 @@ public class ATransparentPicture : Control
 
             // Forces the parent to repaint so that the new alpha takes effect.
             if (Parent != null) {
-                // The parent is invalidated rather than this control, because with a transparent
-                // window only a parent repaint clears the old blend.
-                Parent.Invalidate();
+                // The parent is invalidated with its children, because with a transparent window
+                // only a parent repaint clears the old blend, and this control then draws again.
+                Parent.Invalidate(true);
             }
         }
     }

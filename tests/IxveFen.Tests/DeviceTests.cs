@@ -30,8 +30,15 @@ namespace IxveFen.Tests {
       using (var pilot = new Pilot()) {
         Assert.True(device.OpenFromDevice(null, true));
         Assert.Equal(new[] { ALocal.kSuccessfullyOpenedTheFile + " (" + path + ")" }, pilot.Messages);
+        Assert.Equal(9, device.DataPayload.Items().Count());
+
+        // With mission.dat gone, nothing of the last read is offered as partial results.
+        File.Delete(path);
+        Assert.True(device.OpenFromDevice(null, false));
+        Assert.Equal(ALocal.kCannotFindTheFile + " (" + path + ")", pilot.Messages.Last());
+        Assert.Equal(1, device.MissionCount);
+        Assert.Empty(device.DataPayload.Items());
       }
-      Assert.Equal(9, device.DataPayload.Items().Count());
     }
 
     [Fact]
@@ -41,9 +48,9 @@ namespace IxveFen.Tests {
         window.Pilot.OnDialog = form => {
           foreach (var field in new[] { "fTempMin:-5", "fTempMax:40", "fTempDelta:3", "fAlarmImpactX:5", "fLogImpactX:2", "fAlarmImpactY:6", "fLogImpactY:3", "fAlarmImpactZ:7", "fLogImpactZ:4" })
             Pilot.Get<TextBox>(form, field.Split(':')[0]).Text = field.Split(':')[1];
-          // 10:30 on 5 January in India (UTC+05:30) until noon on 7 January in UTC.
+          // 10:30 on 5 January in India (UTC+05:30) until noon on 7 January in Tokyo (UTC+09:00).
           Pilot.Get<ComboBox>(form, "fStartTimeZone").SelectedIndex = zones.FindIndex(zone => zone.UtcPlusHours == 530);
-          Pilot.Get<ComboBox>(form, "fEndTimeZone").SelectedIndex = zones.FindIndex(zone => zone.UtcPlusHours == 0);
+          Pilot.Get<ComboBox>(form, "fEndTimeZone").SelectedIndex = zones.FindIndex(zone => zone.Name.Contains("Tokyo"));
           Pilot.Get<DateTimePicker>(form, "fStartDate").Value = new DateTime(2027, 1, 5);
           Pilot.Get<DateTimePicker>(form, "fStartTime").Value = new DateTime(2027, 1, 5, 10, 30, 0);
           Pilot.Get<DateTimePicker>(form, "fEndDate").Value = new DateTime(2027, 1, 7);
@@ -57,7 +64,7 @@ namespace IxveFen.Tests {
           (byte)MissionCommand.SetMinTemp, 1, 0xFB, (byte)MissionCommand.SetMaxTemp, 1, 40, (byte)MissionCommand.SetLogDeltaTemp, 1, 3,
           (byte)MissionCommand.SetImpactAlarmThreshold, 3, 5, 6, 7, (byte)MissionCommand.SetImpactLogThreshold, 3, 2, 3, 4,
           (byte)MissionCommand.SetMissionStartDateUtc, 6, 0x00, 0x00, 0x05, 0x05, 0x01, 0x27,
-          (byte)MissionCommand.SetMissionEndDateUtc, 6, 0x00, 0x00, 0x12, 0x07, 0x01, 0x27, 0, 0
+          (byte)MissionCommand.SetMissionEndDateUtc, 6, 0x00, 0x00, 0x03, 0x07, 0x01, 0x27, 0, 0
         }, File.ReadAllBytes(Path.Combine(folder, "MISSION.INI")));
         string clock = File.ReadAllText(Path.Combine(folder, "SETCLOCK.INI"));
         Assert.Matches(new Regex("^[0-9]{12}\r\n$"), clock);
@@ -81,6 +88,14 @@ namespace IxveFen.Tests {
 
         Pilot.Get<DateTimePicker>(dialog, "fEndDate").Value = moment.AddDays(1);
         Assert.False(Pilot.Get<PictureBox>(dialog, "fDateWarningPic").Visible);
+
+        // A setpoint that isn't a number keeps it open as well.
+        Pilot.Get<TextBox>(dialog, "fLogImpactZ").Text = "two";
+        Pilot.Click(dialog, "SaveAndProgramButton");
+        Assert.Equal(DialogResult.None, dialog.DialogResult);
+        Pilot.Get<TextBox>(dialog, "fLogImpactZ").Text = "2";
+        Pilot.Click(dialog, "SaveAndProgramButton");
+        Assert.Equal(DialogResult.OK, dialog.DialogResult);
       }
     }
 

@@ -12,7 +12,7 @@ namespace IxveFen.Tests {
         Assert.True(window.Get<Panel>("fMissionSummaryPanel").Visible);
         Assert.Equal("03/02/2026 08:00", window.Text("fStartDateLabel"));
         Assert.Equal("03/02/2026 13:00", window.Text("fEndDateLabel"));
-        Assert.Equal("300.0 min", window.Text("fDurationLabel"));
+        Assert.Equal("5.0 hours", window.Text("fDurationLabel"));
         Assert.Equal("25.0 °C", window.Text("fTempMaxLabel"));
         Assert.Equal("10.0 °C", window.Text("fTempMinLabel"));
         Assert.Equal("1.5 g", window.Text("fImpactXLabel"));

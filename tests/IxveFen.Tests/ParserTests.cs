@@ -25,9 +25,11 @@ namespace IxveFen.Tests {
 
     [Fact]
     public void FirmwareDecidesTheImpactLayoutAndOldFirmwareIsRefused() {
-      var longImpact = Impacts(Load(new MissionFile().Start(MissionFile.kStartUtc, firmware: 0x12).Impact(1000, 300, 0, 0, durationMs: 250))).Single();
-      Assert.Equal(3.0f, longImpact.XPeakG);
-      Assert.Equal(250u, longImpact.ImpactDurationMs);
+      foreach (byte firmware in new byte[] { 0x12, 0x13 }) {
+        var longImpact = Impacts(Load(new MissionFile().Start(MissionFile.kStartUtc, firmware: firmware).Impact(1000, 300, 0, 0, durationMs: 250))).Single();
+        Assert.Equal(3.0f, longImpact.XPeakG);
+        Assert.Equal(250u, longImpact.ImpactDurationMs);
+      }
 
       // Firmware 0x11 reads the short layout and skips the rest of the record.
       var shortImpact = Impacts(Load(new MissionFile().Start(MissionFile.kStartUtc, firmware: 0x11).Impact(1000, 300, 0, 0, durationMs: 250).Impact(2000, 100, 0, 0))).ToArray();
@@ -53,9 +55,19 @@ namespace IxveFen.Tests {
       // When the first record is already too short, nothing can be read.
       using (var pilot = new Pilot()) {
         var device = new ADevice();
-        string path = pilot.PendingFile = new MissionFile().Record(DeviceEvent.Start, new byte[] { 1, 2, 3 }).Save();
+        pilot.PendingFile = new MissionFile().Record(DeviceEvent.Start, new byte[] { 1, 2, 3 }).Save();
         Assert.True(device.ShowOpenFileDialog(null));
-        Assert.Equal(new[] { ALocal.kUnableToReadMissionDataFile + " (" + path + ")" }, pilot.Messages);
+        Assert.Equal(new[] { ALocal.kUnableToReadMissionDataFile }, pilot.Messages);
+        Assert.Empty(device.DataPayload.Items());
+
+        // A file that cannot be opened leaves none of the last file's missions behind.
+        device.LoadFromStream(new MemoryStream(MissionFile.OneMission().Bytes));
+        string path = pilot.PendingFile = MissionFile.OneMission().Save();
+        using (File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) {
+          Assert.True(device.ShowOpenFileDialog(null));
+        }
+        Assert.Equal(ALocal.kUnableToReadMissionDataFile + " (" + path + ")", pilot.Messages.Last());
+        Assert.Equal(1, device.MissionCount);
         Assert.Empty(device.DataPayload.Items());
       }
 
