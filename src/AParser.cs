@@ -75,7 +75,7 @@ namespace IxveFen
                 {
                     byte[] data = new UTF8Encoding(true).GetBytes(String.Format("{0,4:X4}:  0x{1,2:X2}  {1,3}  {2}\r\n",
                         nextByteOffset,
-                        (byte)(rawByte),
+                        rawByte,
                         lineInfo));
                     byteLogStream.Write(data, 0, data.Length);
                     nextByteOffset++;
@@ -93,17 +93,14 @@ namespace IxveFen
                 }
             };
 
-            var currentMission = (Func<ADataPayload>)(() =>
-            {
-                return fDeviceEventHandler.GetMissionHandler();
-            });
+            Func<ADataPayload> currentMission = () => fDeviceEventHandler.GetMissionHandler();
             
             // Reset so that a second call on the same parser does not inherit the previous
             // stream's reference times.
             fLastMissionNominalStartDateUtc = new DateTime(2000, 1, 1, 0, 0, 0, DateTimeKind.Utc);
             fLastMissionMillisecondReferenceDateUtc = new DateTime(2000, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
-            bool fw17OrNewer = false;
+            bool fw12OrNewer = false;
             try
             {
                 while ((nextByte = fStream.ReadByte()) > -1)
@@ -197,7 +194,7 @@ namespace IxveFen
                         fDeviceEventHandler.RecordFirmwareVer(FirmwareVersion);
                         // True for 0x12 and later. It selects the longer impact layout for every
                         // later impact until the next start event.
-                        fw17OrNewer = (firmwareVersionByte >= 0x12);
+                        fw12OrNewer = (firmwareVersionByte >= 0x12);
 
                         // Firmware below 0x11 clears all recorded contents and aborts the parse.
                         if(firmwareVersionByte < 0x11)
@@ -319,7 +316,6 @@ namespace IxveFen
                         ParseMillisecs(currentStructBytes, ref parseIndex, out elapsedMillisecs, logLineInfo);
                         // This event is parsed only to consume and log its bytes; no mission event
                         // is raised.
-                        DateTime timestampUtc = fLastMissionMillisecondReferenceDateUtc.AddMilliseconds(elapsedMillisecs);
                     }
                     else if (DeviceEvent.MinTempExceeded == devEvent)
                     {
@@ -369,7 +365,6 @@ namespace IxveFen
                         logEventName("DS_EVENT_IMPACT");
 
                         short xPeakG, yPeakG, zPeakG;
-                        xPeakG = yPeakG = zPeakG = 0;
 
                         ParseSInt16(currentStructBytes, ref parseIndex, out xPeakG);
                         logLineInfo(currentStructBytes[parseIndex - 2], "(XPeakG) -- " + xPeakG.ToString());
@@ -392,11 +387,9 @@ namespace IxveFen
                         // Without the extended layout the struct holds 14 bytes: three peaks and
                         // the offset. With it, 30 bytes: 12 more for max and min axes and 4 for
                         // duration.
-                        if (fw17OrNewer)
+                        if (fw12OrNewer)
                         {
                             short xMaxG, yMaxG, zMaxG, xMinG, yMinG, zMinG;
-                            xMaxG = yMaxG = zMaxG = 0;
-                            xMinG = yMinG = zMinG = 0;
 
                             ParseSInt16(currentStructBytes, ref parseIndex, out xMaxG);
                             logLineInfo(currentStructBytes[parseIndex - 2], "(XMaxG) -- " + xMaxG.ToString());
@@ -430,14 +423,14 @@ namespace IxveFen
                         }
 
                         // Peaks are in hundredths of a g: 250 gives 2.5.
-                        currentMission().EventShock(timestampUtc, xPeakG/100f, yPeakG/100f, zPeakG/100f, fw17OrNewer ? duration : 0, null);
+                        currentMission().EventShock(timestampUtc, xPeakG/100f, yPeakG/100f, zPeakG/100f, fw12OrNewer ? duration : 0, null);
                     }
                     else if (DeviceEvent.TamperSwitch == devEvent)
                     {
                         logEventName("DS_EVENT_TAMPER_SW");
                         ALogger.Log("Tamper switch");
 
-                        UInt16 voltage = 0;
+                        UInt16 voltage;
                         ParseUInt16(currentStructBytes, ref parseIndex, out voltage);
                         logLineInfo(currentStructBytes[parseIndex - 2], "(Voltage) -- " + voltage.ToString());
                         logLineInfo(currentStructBytes[parseIndex - 1], "(Voltage)");
@@ -452,13 +445,13 @@ namespace IxveFen
                     {
                         logEventName("DS_EVENT_HEARTBEAT");
 
-                        UInt16 frequencyDays = 0;
+                        UInt16 frequencyDays;
                         ParseUInt16(currentStructBytes, ref parseIndex, out frequencyDays);
                         logLineInfo(currentStructBytes[parseIndex - 2], "(Frequent) -- " + frequencyDays.ToString());
                         logLineInfo(currentStructBytes[parseIndex - 1], "(Frequent");
 
 
-                        UInt16 voltage = 0;
+                        UInt16 voltage;
                         ParseUInt16(currentStructBytes, ref parseIndex, out voltage);
                         logLineInfo(currentStructBytes[parseIndex - 2], "(Voltage) -- " + voltage.ToString());
                         logLineInfo(currentStructBytes[parseIndex - 1], "(Voltage)");
@@ -480,7 +473,6 @@ namespace IxveFen
                     {
                         logLineInfo(currentStructBytes[parseIndex], "Extra/unparsed data");
                         parseIndex++;
-                        continue;
                     }
                 }
             }
@@ -524,7 +516,7 @@ namespace IxveFen
                 {
                     char[] charData = new ASCIIEncoding().GetChars(new byte[] { (bytes[cnt]) });
                     sb.Append(charData);
-                    if (loggerOrNull != null) loggerOrNull((int)(bytes[cnt]), "(ascii) -- " + new string(charData));
+                    if (loggerOrNull != null) loggerOrNull(bytes[cnt], "(ascii) -- " + new string(charData));
                 }
                 catch (Exception exc)
                 {
@@ -597,8 +589,8 @@ namespace IxveFen
             }
 
             // Little-endian: bytes 01 00 01 00 give 65537.
-            result = (UInt32)(((UInt32)bytes[index + 3] << 24) + ((UInt32)bytes[index + 2] << 16) +
-                (UInt32)((bytes[index + 1] << 8)) + (UInt32)(bytes[index]));
+            result = ((UInt32)bytes[index + 3] << 24) + ((UInt32)bytes[index + 2] << 16) +
+                ((UInt32)bytes[index + 1] << 8) + bytes[index];
             index += 4;
         }
 
