@@ -102,7 +102,7 @@ namespace IxveFen
         AMissionParams fMissionParams;
 
         // Instrumentation to allow the final excel report to show exactly what serial numbers were observed in each fetch
-        internal System.Collections.Generic.List<string> SeenSerialNums = new System.Collections.Generic.List<string>();
+        internal List<string> SeenSerialNums = new List<string>();
 
         // Instrumentation to allow the final excel report to show exactly what firmware versions were observed in each fetch.
         internal string DeviceFirmware { set; get; } = "";
@@ -195,8 +195,7 @@ namespace IxveFen
         internal void EventTemperature (DateTime utcTimeStamp, sbyte degC) {
             // don't log non-temperature events.
             if (fCurrentSerialNumAllowsTemperature) {
-                long offsetAsLong64 = (long)(utcTimeStamp.Subtract(fMissionParams.MissionStartDateTimeUtc).TotalMilliseconds);
-                fEntries.Add(new AEntry { OffsetMillisecs = offsetAsLong64, TempDegC = degC, XPeakG = 0.0f, YPeakG = 0.0f, ZPeakG = 0.0f });
+                fEntries.Add(new AEntry { OffsetMillisecs = (long)(utcTimeStamp.Subtract(fMissionParams.MissionStartDateTimeUtc).TotalMilliseconds), TempDegC = degC, XPeakG = 0.0f, YPeakG = 0.0f, ZPeakG = 0.0f });
             }
         }
         internal void EventExceedMaxTemp (DateTime utcTimeStamp, sbyte degC) {
@@ -207,24 +206,24 @@ namespace IxveFen
         }
         internal void SetSerialNum(byte[] serialNum)
         {
-            bool[] featuresArr;
-            uint serialNum24bits;
-            byte codeDate;
+            bool[] capabilityFlags;
+            uint hardwareSerial;
+            byte datestamp;
             FactoryTool.AEncodeSerialNum.DecodeSerial(serialNum,
-                out featuresArr,
-                out serialNum24bits,
-                out codeDate);
+                out capabilityFlags,
+                out hardwareSerial,
+                out datestamp);
 
 
             // Feature flag 0 turns temperature logging on or off for every temperature event
             // received after this call, until the next serial number is set.
-            fCurrentSerialNumAllowsTemperature = featuresArr[0];
+            fCurrentSerialNumAllowsTemperature = capabilityFlags[0];
 
 
             string serialNumStr = FactoryTool.AEncodeSerialNum.GetDisplayableSerialNum(serialNum);
             // DeviceFirmware is read here, so it must be set before SetSerialNum for the firmware
             // to show in the report string.
-            string seenSerialNumStr = serialNumStr + " (" + FactoryTool.AEncodeSerialNum.GetDisplayableDate(codeDate) + String.Format("/{0})", DeviceFirmware);
+            string seenSerialNumStr = serialNumStr + " (" + FactoryTool.AEncodeSerialNum.GetDisplayableDate(datestamp) + String.Format("/{0})", DeviceFirmware);
             // The same serial, date and firmware combination is listed only once, however many
             // fetches report it.
             if (!SeenSerialNums.Contains(seenSerialNumStr))
