@@ -257,7 +257,7 @@ namespace IxveFen {
 
       ADataPayload payload = fDevice.DataPayload;
 
-      var things = payload.Items().ToArray();
+      var payloadItems = payload.Items().ToArray();
 
       foreach (ADataPayload.AEntry item in payload.Items()) {
         DateTime itemLocalTime;
@@ -272,7 +272,7 @@ namespace IxveFen {
             // point keeps FastLine from joining one impact to the next. For example, 3.2 g at
             // 10:00:00.000 becomes (09:59:59.999, 0), (10:00:00.000, 3.2), (10:00:00.001, 0).
             // Temperature is excluded so that it stays a continuous line.
-            Boolean addZeroValues = (double)leftValue > 0.001 && !fLeftGraphNone.Checked && !fLeftGraphTemp.Checked;
+            Boolean addZeroValues = leftValue > 0.001 && !fLeftGraphNone.Checked && !fLeftGraphTemp.Checked;
             if (addZeroValues)
               fChart.Series[0].Points.AddXY(itemLocalTime.AddMilliseconds(-1), 0);
             fChart.Series[0].Points.AddXY(itemLocalTime, leftValue);
@@ -281,7 +281,7 @@ namespace IxveFen {
             // With fewer than three payload entries, a lone temperature reading gets a second
             // point 1 ms later, so FastLine has two points to draw a segment between. This is done
             // only for the left series.
-            if (!addZeroValues && things.Length < 3) {
+            if (!addZeroValues && payloadItems.Length < 3) {
               fChart.Series[0].Points.AddXY(itemLocalTime.AddMilliseconds(1), leftValue);
             }
           }
@@ -289,7 +289,7 @@ namespace IxveFen {
         if (rightValueExpr != null) {
           float? rightValue = rightValueExpr(item);
           if (rightValue != null) {
-            Boolean addZeroValues = (double)rightValue > 0.001 && !fRightGraphNone.Checked && !fRightGraphTemp.Checked;
+            Boolean addZeroValues = rightValue > 0.001 && !fRightGraphNone.Checked && !fRightGraphTemp.Checked;
             if (addZeroValues)
               fChart.Series[1].Points.AddXY(itemLocalTime.AddMilliseconds(-1), 0);
             fChart.Series[1].Points.AddXY(itemLocalTime, rightValue);
@@ -313,7 +313,7 @@ namespace IxveFen {
 
       // An empty payload falls back to a one-day span, so the interval and format below still get
       // sensible values.
-      TimeSpan payloadDuration = things.Length > 0 ? (payload.GetLocalEndDateTime() - payload.GetLocalStartDateTime()) : TimeSpan.FromDays(1);
+      TimeSpan payloadDuration = payloadItems.Length > 0 ? (payload.GetLocalEndDateTime() - payload.GetLocalStartDateTime()) : TimeSpan.FromDays(1);
       // Spans of up to 4 days add hh:mm to the date labels, because the date alone would repeat on
       // every label.
       Boolean areHoursOnXAxis = payloadDuration.TotalDays <= 4.0;
@@ -524,12 +524,12 @@ namespace IxveFen {
     private void fProgramMissionBtn_Click(object sender, EventArgs e) {
       using (var form = new ANewMissionForm()) {
         float minTempAlarmStore, maxTempAlarmStore, tempLogChangeStore;
-        float xImpactLogReq, yImpactLogReq, zImpactLogReq;
-        float xImpactAlarmReq, yImpactAlarmReq, zImpactAlarmReq;
+        float alarmImpactXGs, logImpactXGs, alarmImpactYGs;
+        float logImpactYGs, alarmImpactZGs, logImpactZGs;
         DateTime missionStartDateTimeUtc,missionEndDateTimeUtc;
         if (form.ShowDialog(this, fDevice, out minTempAlarmStore, out maxTempAlarmStore, out tempLogChangeStore, 
-          out xImpactLogReq, out yImpactLogReq, out zImpactLogReq, 
-          out xImpactAlarmReq, out yImpactAlarmReq, out zImpactAlarmReq, 
+          out alarmImpactXGs, out logImpactXGs, out alarmImpactYGs, 
+          out logImpactYGs, out alarmImpactZGs, out logImpactZGs, 
           out missionStartDateTimeUtc, out missionEndDateTimeUtc)) {
           // The device clock is set before the mission file is written, so the scheduled start and
           // end are measured against the current time.
@@ -541,12 +541,12 @@ namespace IxveFen {
                 minTempAlarmStore,
                 maxTempAlarmStore,
                 tempLogChangeStore,
-                xImpactLogReq,
-                yImpactLogReq,
-                zImpactLogReq,
-                xImpactAlarmReq,
-                yImpactAlarmReq,
-                zImpactAlarmReq);
+                alarmImpactXGs,
+                logImpactXGs,
+                alarmImpactYGs,
+                logImpactYGs,
+                alarmImpactZGs,
+                logImpactZGs);
           }
           MessageBox.Show(this, ALocal.kSuccessfullySavedMissionToDevice, ALocal.kMissionProgrammed, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -721,7 +721,7 @@ namespace IxveFen {
           var fontHeight = graphics.MeasureString("Mg", message_font).Height;
           var axisScaleView = fChart.ChartAreas[0].AxisX.ScaleView;
           // The labels follow the current zoom view, so they change as the user zooms.
-          DateTime beginDate = DateTime.FromOADate((double)axisScaleView.ViewMinimum), endDate = DateTime.FromOADate((double)axisScaleView.ViewMaximum);
+          DateTime beginDate = DateTime.FromOADate(axisScaleView.ViewMinimum), endDate = DateTime.FromOADate(axisScaleView.ViewMaximum);
           var bestSlicer = AChartDomain.GetBestSlicer(beginDate, endDate);
           var periodSecs = endDate.Subtract(beginDate).TotalSeconds;
 
@@ -771,7 +771,7 @@ namespace IxveFen {
 
     void SetTabButtonZOrders(ATransparentPicture selectedButton) {
       foreach (var btn in fTopTabButtons) {
-        if ((object)btn != (object)selectedButton) btn.SendToBack();
+        if (btn != selectedButton) btn.SendToBack();
       }
       fTabLongShadowImage.SendToBack();
       // The selected tab is sent to the back last, so it ends up at the back of the z-order.
@@ -830,10 +830,10 @@ namespace IxveFen {
 
     private void AMainForm_Paint(object sender, PaintEventArgs e) {
       // Without a payload, only the first tab button is painted and only it responds to clicks.
-      int tabNum2 = (fDevice.DataPayload.Items().Any()) ? 3 : 1;
+      int visibleTabCount = (fDevice.DataPayload.Items().Any()) ? 3 : 1;
       for (int zOrder = 0; zOrder < 2; zOrder++) { // for zOrder = 0, bring non-selected buttons forward, then another pass to render the remaining selected button
         Boolean renderSelected = (zOrder > 0);
-        for (int tabNum = 0; tabNum < tabNum2; tabNum++) {
+        for (int tabNum = 0; tabNum < visibleTabCount; tabNum++) {
           Image img;
           // Unselected tabs are painted in the first pass and the selected one in the second, so
           // the selected tab is drawn on top.
@@ -901,8 +901,8 @@ namespace IxveFen {
     }
 
     private void AMainForm_MouseDown(object sender, MouseEventArgs e) {
-      int tabNum2 = (fDevice.DataPayload.Items().Any()) ? 3 : 1;
-      for (int tabNum = 0; tabNum < tabNum2; tabNum++) {
+      int visibleTabCount = (fDevice.DataPayload.Items().Any()) ? 3 : 1;
+      for (int tabNum = 0; tabNum < visibleTabCount; tabNum++) {
         var tabBtn = fTopTabButtons[tabNum];
         if (tabBtn.Bounds.Contains(e.Location)) {
           TabButtonMouseDown(tabBtn, e);
@@ -943,10 +943,10 @@ namespace IxveFen {
     }
 
     void fChart_SelectionRangeChanging(object sender, CursorEventArgs e) {
-      var surface = fDevice.DataPayload;
+      var payload = fDevice.DataPayload;
       // The zoom selection is clamped so it never goes past the last recorded time.
-      if (e.NewSelectionStart > surface.GetLocalEndDateTime().ToOADate()) e.NewSelectionStart = surface.GetLocalEndDateTime().ToOADate();
-      if (e.NewSelectionEnd > surface.GetLocalEndDateTime().ToOADate()) e.NewSelectionEnd = surface.GetLocalEndDateTime().ToOADate();
+      if (e.NewSelectionStart > payload.GetLocalEndDateTime().ToOADate()) e.NewSelectionStart = payload.GetLocalEndDateTime().ToOADate();
+      if (e.NewSelectionEnd > payload.GetLocalEndDateTime().ToOADate()) e.NewSelectionEnd = payload.GetLocalEndDateTime().ToOADate();
     }
 
     private void fLanguageButton_Click(object sender, EventArgs e) {
@@ -1044,9 +1044,8 @@ namespace IxveFen {
               tableRect.Width /= 2;
               DrawTable(ev.Graphics, summaryItems[1], tableRect, y);
 
-              // The footer version string is fixed in the code and does not come from the
-              // assembly.
-              string footer = String.Format("{0} {1} {2}", ALocal.kDigiShockMissionControl, "1.4.1f1", fDeviceSnLabel.Text);
+              // The footer shows the version kept in AAppInfo, not the assembly's.
+              string footer = String.Format("{0} {1} {2}", ALocal.kDigiShockMissionControl, AAppInfo.kAppVerStr4Part, fDeviceSnLabel.Text);
               using (var footerFont = new Font("Arial", 9f, FontStyle.Bold))
               using (var brush = new SolidBrush(Color.Black)) {
                 SizeF footerSize = ev.Graphics.MeasureString(footer, footerFont);

@@ -99,7 +99,7 @@ namespace IxveFen {
             this.fResetZoomBtn = new System.Windows.Forms.Button();
             this.fZoomGraphBtn = new System.Windows.Forms.Button();
             this.fPrintGraphBtn = new System.Windows.Forms.Button();
-            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.fTabGraphsColorBar = new System.Windows.Forms.PictureBox();
             this.fRightChartVarPanel = new System.Windows.Forms.Panel();
             this.fRightGraphNone = new System.Windows.Forms.RadioButton();
             this.fRightGraphTemp = new System.Windows.Forms.RadioButton();
@@ -118,7 +118,7 @@ namespace IxveFen {
             this.fOpenInExcelBtn = new System.Windows.Forms.Button();
             this.fCopyTableBtn = new System.Windows.Forms.Button();
             this.fRecordedDataGrid = new System.Windows.Forms.DataGridView();
-            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.fTabRecordedDataColorBar = new System.Windows.Forms.PictureBox();
             this.fChangeLanguageMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.fLabelMissionSummary = new System.Windows.Forms.Label();
             this.fLabelGraphs = new System.Windows.Forms.Label();
@@ -134,13 +134,13 @@ namespace IxveFen {
             this.fMissionSummaryPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.fTabMissionSummaryColorBar)).BeginInit();
             this.fTabPageGraphs.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fTabGraphsColorBar)).BeginInit();
             this.fRightChartVarPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.fChart)).BeginInit();
             this.fLeftChartVarPanel.SuspendLayout();
             this.fTabPageRecordedData.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.fRecordedDataGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fTabRecordedDataColorBar)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.fTabTopBorderColor)).BeginInit();
             this.SuspendLayout();
             // 
@@ -836,7 +836,7 @@ namespace IxveFen {
             this.fTabPageGraphs.Controls.Add(this.fResetZoomBtn);
             this.fTabPageGraphs.Controls.Add(this.fZoomGraphBtn);
             this.fTabPageGraphs.Controls.Add(this.fPrintGraphBtn);
-            this.fTabPageGraphs.Controls.Add(this.pictureBox3);
+            this.fTabPageGraphs.Controls.Add(this.fTabGraphsColorBar);
             this.fTabPageGraphs.Controls.Add(this.fRightChartVarPanel);
             this.fTabPageGraphs.Controls.Add(this.fChart);
             this.fTabPageGraphs.Controls.Add(this.fLeftChartVarPanel);
@@ -902,16 +902,16 @@ namespace IxveFen {
             this.fPrintGraphBtn.UseVisualStyleBackColor = false;
             this.fPrintGraphBtn.Click += new System.EventHandler(this.fPrintButton_Click);
             // 
-            // pictureBox3
+            // fTabGraphsColorBar
             // 
-            this.pictureBox3.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.fTabGraphsColorBar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.pictureBox3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(244)))), ((int)(((byte)(220)))));
-            this.pictureBox3.Location = new System.Drawing.Point(3, -1);
-            this.pictureBox3.Name = "pictureBox3";
-            this.pictureBox3.Size = new System.Drawing.Size(1023, 68);
-            this.pictureBox3.TabIndex = 20;
-            this.pictureBox3.TabStop = false;
+            this.fTabGraphsColorBar.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(244)))), ((int)(((byte)(220)))));
+            this.fTabGraphsColorBar.Location = new System.Drawing.Point(3, -1);
+            this.fTabGraphsColorBar.Name = "fTabGraphsColorBar";
+            this.fTabGraphsColorBar.Size = new System.Drawing.Size(1023, 68);
+            this.fTabGraphsColorBar.TabIndex = 20;
+            this.fTabGraphsColorBar.TabStop = false;
             // 
             // fRightChartVarPanel
             // 
@@ -1176,7 +1176,7 @@ namespace IxveFen {
             this.fTabPageRecordedData.Controls.Add(this.fOpenInExcelBtn);
             this.fTabPageRecordedData.Controls.Add(this.fCopyTableBtn);
             this.fTabPageRecordedData.Controls.Add(this.fRecordedDataGrid);
-            this.fTabPageRecordedData.Controls.Add(this.pictureBox2);
+            this.fTabPageRecordedData.Controls.Add(this.fTabRecordedDataColorBar);
             this.fTabPageRecordedData.Location = new System.Drawing.Point(4, 14);
             this.fTabPageRecordedData.Name = "fTabPageRecordedData";
             this.fTabPageRecordedData.Padding = new System.Windows.Forms.Padding(3);
@@ -1226,16 +1226,16 @@ namespace IxveFen {
             this.fRecordedDataGrid.Size = new System.Drawing.Size(883, 510);
             this.fRecordedDataGrid.TabIndex = 3;
             // 
-            // pictureBox2
+            // fTabRecordedDataColorBar
             // 
-            this.pictureBox2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.fTabRecordedDataColorBar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.pictureBox2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(248)))), ((int)(((byte)(216)))), ((int)(((byte)(159)))));
-            this.pictureBox2.Location = new System.Drawing.Point(-4, -1);
-            this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new System.Drawing.Size(932, 68);
-            this.pictureBox2.TabIndex = 6;
-            this.pictureBox2.TabStop = false;
+            this.fTabRecordedDataColorBar.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(248)))), ((int)(((byte)(216)))), ((int)(((byte)(159)))));
+            this.fTabRecordedDataColorBar.Location = new System.Drawing.Point(-4, -1);
+            this.fTabRecordedDataColorBar.Name = "fTabRecordedDataColorBar";
+            this.fTabRecordedDataColorBar.Size = new System.Drawing.Size(932, 68);
+            this.fTabRecordedDataColorBar.TabIndex = 6;
+            this.fTabRecordedDataColorBar.TabStop = false;
             // 
             // fChangeLanguageMenu
             // 
@@ -1390,7 +1390,7 @@ namespace IxveFen {
             ((System.ComponentModel.ISupportInitialize)(this.fTabMissionSummaryColorBar)).EndInit();
             this.fTabPageGraphs.ResumeLayout(false);
             this.fTabPageGraphs.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fTabGraphsColorBar)).EndInit();
             this.fRightChartVarPanel.ResumeLayout(false);
             this.fRightChartVarPanel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.fChart)).EndInit();
@@ -1398,7 +1398,7 @@ namespace IxveFen {
             this.fLeftChartVarPanel.PerformLayout();
             this.fTabPageRecordedData.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.fRecordedDataGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fTabRecordedDataColorBar)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.fTabTopBorderColor)).EndInit();
             this.ResumeLayout(false);
 
@@ -1416,10 +1416,10 @@ namespace IxveFen {
         private TabPage fTabPageRecordedData;
         private TabPage fTabPageMissionSummary;
         private DataGridView fRecordedDataGrid;
-        private PictureBox pictureBox2;
+        private PictureBox fTabRecordedDataColorBar;
         private PictureBox fTabTopBorderColor;
         private TabPage fTabPageGraphs;
-        private PictureBox pictureBox3;
+        private PictureBox fTabGraphsColorBar;
         private Panel fRightChartVarPanel;
         private RadioButton fRightGraphNone;
         private RadioButton fRightGraphTemp;
