@@ -17,7 +17,7 @@ namespace IxveFen
         private System.Windows.Forms.GroupBox fGroupSetPoints;
         private System.Windows.Forms.Button SaveAndProgramButton;
         private System.Windows.Forms.Button fCancelButton;
-        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label fAlarmImpactXUnits;
         private System.Windows.Forms.Label fTempMinUnits;
         private System.Windows.Forms.TextBox fAlarmImpactX;
         private System.Windows.Forms.Label fLabelAlarm;
@@ -31,18 +31,18 @@ namespace IxveFen
         private System.Windows.Forms.Label fLabelContinuousLogGranularity;
         private System.Windows.Forms.Label fTempDeltaUnits;
         private System.Windows.Forms.TextBox fTempDelta;
-        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label fLogImpactXUnits;
         private System.Windows.Forms.TextBox fLogImpactX;
         private System.Windows.Forms.Label fLabelLog;
         private System.Windows.Forms.Label fLabelZ;
-        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Label fLogImpactZUnits;
         private System.Windows.Forms.TextBox fLogImpactZ;
-        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.Label fAlarmImpactZUnits;
         private System.Windows.Forms.TextBox fAlarmImpactZ;
         private System.Windows.Forms.Label fLabelY;
-        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label fLogImpactYUnits;
         private System.Windows.Forms.TextBox fLogImpactY;
-        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.Label fAlarmImpactYUnits;
         private System.Windows.Forms.TextBox fAlarmImpactY;
         private System.Windows.Forms.Label fLabelX;
         private System.Windows.Forms.PictureBox fDateWarningPic;
@@ -77,17 +77,17 @@ namespace IxveFen
             this.fStartTimeZone = new System.Windows.Forms.ComboBox();
             this.fGroupSetPoints = new System.Windows.Forms.GroupBox();
             this.fLabelZ = new System.Windows.Forms.Label();
-            this.label15 = new System.Windows.Forms.Label();
+            this.fLogImpactZUnits = new System.Windows.Forms.Label();
             this.fLogImpactZ = new System.Windows.Forms.TextBox();
-            this.label16 = new System.Windows.Forms.Label();
+            this.fAlarmImpactZUnits = new System.Windows.Forms.Label();
             this.fAlarmImpactZ = new System.Windows.Forms.TextBox();
             this.fLabelY = new System.Windows.Forms.Label();
-            this.label11 = new System.Windows.Forms.Label();
+            this.fLogImpactYUnits = new System.Windows.Forms.Label();
             this.fLogImpactY = new System.Windows.Forms.TextBox();
-            this.label13 = new System.Windows.Forms.Label();
+            this.fAlarmImpactYUnits = new System.Windows.Forms.Label();
             this.fAlarmImpactY = new System.Windows.Forms.TextBox();
             this.fLabelX = new System.Windows.Forms.Label();
-            this.label8 = new System.Windows.Forms.Label();
+            this.fLogImpactXUnits = new System.Windows.Forms.Label();
             this.fLogImpactX = new System.Windows.Forms.TextBox();
             this.fLabelLog = new System.Windows.Forms.Label();
             this.fLabelContinuousLogGranularity = new System.Windows.Forms.Label();
@@ -96,7 +96,7 @@ namespace IxveFen
             this.fLabelTemperatureMax = new System.Windows.Forms.Label();
             this.fTempMaxUnits = new System.Windows.Forms.Label();
             this.fTempMax = new System.Windows.Forms.TextBox();
-            this.label6 = new System.Windows.Forms.Label();
+            this.fAlarmImpactXUnits = new System.Windows.Forms.Label();
             this.fTempMinUnits = new System.Windows.Forms.Label();
             this.fAlarmImpactX = new System.Windows.Forms.TextBox();
             this.fLabelAlarm = new System.Windows.Forms.Label();
@@ -116,7 +116,7 @@ namespace IxveFen
             this.fStartDate.Name = "fStartDate";
             this.fStartDate.Size = new System.Drawing.Size(248, 20);
             this.fStartDate.TabIndex = 1;
-            this.fStartDate.ValueChanged += new System.EventHandler(this.fEndDateChanged);
+            this.fStartDate.ValueChanged += new System.EventHandler(this.fSchedulingChanged);
             // 
             // fStartTime
             // 
@@ -126,7 +126,7 @@ namespace IxveFen
             this.fStartTime.ShowUpDown = true;
             this.fStartTime.Size = new System.Drawing.Size(90, 20);
             this.fStartTime.TabIndex = 2;
-            this.fStartTime.ValueChanged += new System.EventHandler(this.fEndDateChanged);
+            this.fStartTime.ValueChanged += new System.EventHandler(this.fSchedulingChanged);
             // 
             // fLabelStart
             // 
@@ -156,7 +156,7 @@ namespace IxveFen
             this.fEndTime.ShowUpDown = true;
             this.fEndTime.Size = new System.Drawing.Size(90, 20);
             this.fEndTime.TabIndex = 5;
-            this.fEndTime.ValueChanged += new System.EventHandler(this.fEndDateChanged);
+            this.fEndTime.ValueChanged += new System.EventHandler(this.fSchedulingChanged);
             // 
             // fEndDate
             // 
@@ -164,7 +164,7 @@ namespace IxveFen
             this.fEndDate.Name = "fEndDate";
             this.fEndDate.Size = new System.Drawing.Size(248, 20);
             this.fEndDate.TabIndex = 4;
-            this.fEndDate.ValueChanged += new System.EventHandler(this.fEndDateChanged);
+            this.fEndDate.ValueChanged += new System.EventHandler(this.fSchedulingChanged);
             // 
             // fGroupScheduling
             // 
@@ -195,7 +195,7 @@ namespace IxveFen
             this.fEndTimeZone.Name = "fEndTimeZone";
             this.fEndTimeZone.Size = new System.Drawing.Size(344, 21);
             this.fEndTimeZone.TabIndex = 7;
-            this.fEndTimeZone.SelectedIndexChanged += new System.EventHandler(this.fEndDateChanged);
+            this.fEndTimeZone.SelectedIndexChanged += new System.EventHandler(this.fSchedulingChanged);
             // 
             // fStartTimeZone
             // 
@@ -205,7 +205,7 @@ namespace IxveFen
             this.fStartTimeZone.Name = "fStartTimeZone";
             this.fStartTimeZone.Size = new System.Drawing.Size(344, 21);
             this.fStartTimeZone.TabIndex = 6;
-            this.fStartTimeZone.SelectedIndexChanged += new System.EventHandler(this.fEndDateChanged);
+            this.fStartTimeZone.SelectedIndexChanged += new System.EventHandler(this.fSchedulingChanged);
             // 
             // fGroupSetPoints
             // 
@@ -213,17 +213,17 @@ namespace IxveFen
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
             this.fGroupSetPoints.Controls.Add(this.fLabelZ);
-            this.fGroupSetPoints.Controls.Add(this.label15);
+            this.fGroupSetPoints.Controls.Add(this.fLogImpactZUnits);
             this.fGroupSetPoints.Controls.Add(this.fLogImpactZ);
-            this.fGroupSetPoints.Controls.Add(this.label16);
+            this.fGroupSetPoints.Controls.Add(this.fAlarmImpactZUnits);
             this.fGroupSetPoints.Controls.Add(this.fAlarmImpactZ);
             this.fGroupSetPoints.Controls.Add(this.fLabelY);
-            this.fGroupSetPoints.Controls.Add(this.label11);
+            this.fGroupSetPoints.Controls.Add(this.fLogImpactYUnits);
             this.fGroupSetPoints.Controls.Add(this.fLogImpactY);
-            this.fGroupSetPoints.Controls.Add(this.label13);
+            this.fGroupSetPoints.Controls.Add(this.fAlarmImpactYUnits);
             this.fGroupSetPoints.Controls.Add(this.fAlarmImpactY);
             this.fGroupSetPoints.Controls.Add(this.fLabelX);
-            this.fGroupSetPoints.Controls.Add(this.label8);
+            this.fGroupSetPoints.Controls.Add(this.fLogImpactXUnits);
             this.fGroupSetPoints.Controls.Add(this.fLogImpactX);
             this.fGroupSetPoints.Controls.Add(this.fLabelLog);
             this.fGroupSetPoints.Controls.Add(this.fLabelContinuousLogGranularity);
@@ -232,7 +232,7 @@ namespace IxveFen
             this.fGroupSetPoints.Controls.Add(this.fLabelTemperatureMax);
             this.fGroupSetPoints.Controls.Add(this.fTempMaxUnits);
             this.fGroupSetPoints.Controls.Add(this.fTempMax);
-            this.fGroupSetPoints.Controls.Add(this.label6);
+            this.fGroupSetPoints.Controls.Add(this.fAlarmImpactXUnits);
             this.fGroupSetPoints.Controls.Add(this.fTempMinUnits);
             this.fGroupSetPoints.Controls.Add(this.fAlarmImpactX);
             this.fGroupSetPoints.Controls.Add(this.fLabelAlarm);
@@ -244,7 +244,7 @@ namespace IxveFen
             this.fGroupSetPoints.TabIndex = 7;
             this.fGroupSetPoints.TabStop = false;
             this.fGroupSetPoints.Text = "Setpoints";
-            this.fGroupSetPoints.Enter += new System.EventHandler(this.groupBox2_Enter);
+            this.fGroupSetPoints.Enter += new System.EventHandler(this.fGroupSetPoints_Enter);
             // 
             // fLabelZ
             // 
@@ -255,14 +255,14 @@ namespace IxveFen
             this.fLabelZ.Text = "Z";
             this.fLabelZ.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // label15
+            // fLogImpactZUnits
             // 
-            this.label15.AutoSize = true;
-            this.label15.Location = new System.Drawing.Point(418, 92);
-            this.label15.Name = "label15";
-            this.label15.Size = new System.Drawing.Size(13, 13);
-            this.label15.TabIndex = 30;
-            this.label15.Text = "g";
+            this.fLogImpactZUnits.AutoSize = true;
+            this.fLogImpactZUnits.Location = new System.Drawing.Point(418, 92);
+            this.fLogImpactZUnits.Name = "fLogImpactZUnits";
+            this.fLogImpactZUnits.Size = new System.Drawing.Size(13, 13);
+            this.fLogImpactZUnits.TabIndex = 30;
+            this.fLogImpactZUnits.Text = "g";
             // 
             // fLogImpactZ
             // 
@@ -273,14 +273,14 @@ namespace IxveFen
             this.fLogImpactZ.Text = "5";
             this.fLogImpactZ.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // label16
+            // fAlarmImpactZUnits
             // 
-            this.label16.AutoSize = true;
-            this.label16.Location = new System.Drawing.Point(329, 92);
-            this.label16.Name = "label16";
-            this.label16.Size = new System.Drawing.Size(13, 13);
-            this.label16.TabIndex = 28;
-            this.label16.Text = "g";
+            this.fAlarmImpactZUnits.AutoSize = true;
+            this.fAlarmImpactZUnits.Location = new System.Drawing.Point(329, 92);
+            this.fAlarmImpactZUnits.Name = "fAlarmImpactZUnits";
+            this.fAlarmImpactZUnits.Size = new System.Drawing.Size(13, 13);
+            this.fAlarmImpactZUnits.TabIndex = 28;
+            this.fAlarmImpactZUnits.Text = "g";
             // 
             // fAlarmImpactZ
             // 
@@ -300,14 +300,14 @@ namespace IxveFen
             this.fLabelY.Text = "Y";
             this.fLabelY.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // label11
+            // fLogImpactYUnits
             // 
-            this.label11.AutoSize = true;
-            this.label11.Location = new System.Drawing.Point(418, 66);
-            this.label11.Name = "label11";
-            this.label11.Size = new System.Drawing.Size(13, 13);
-            this.label11.TabIndex = 25;
-            this.label11.Text = "g";
+            this.fLogImpactYUnits.AutoSize = true;
+            this.fLogImpactYUnits.Location = new System.Drawing.Point(418, 66);
+            this.fLogImpactYUnits.Name = "fLogImpactYUnits";
+            this.fLogImpactYUnits.Size = new System.Drawing.Size(13, 13);
+            this.fLogImpactYUnits.TabIndex = 25;
+            this.fLogImpactYUnits.Text = "g";
             // 
             // fLogImpactY
             // 
@@ -318,14 +318,14 @@ namespace IxveFen
             this.fLogImpactY.Text = "5";
             this.fLogImpactY.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // label13
+            // fAlarmImpactYUnits
             // 
-            this.label13.AutoSize = true;
-            this.label13.Location = new System.Drawing.Point(329, 66);
-            this.label13.Name = "label13";
-            this.label13.Size = new System.Drawing.Size(13, 13);
-            this.label13.TabIndex = 23;
-            this.label13.Text = "g";
+            this.fAlarmImpactYUnits.AutoSize = true;
+            this.fAlarmImpactYUnits.Location = new System.Drawing.Point(329, 66);
+            this.fAlarmImpactYUnits.Name = "fAlarmImpactYUnits";
+            this.fAlarmImpactYUnits.Size = new System.Drawing.Size(13, 13);
+            this.fAlarmImpactYUnits.TabIndex = 23;
+            this.fAlarmImpactYUnits.Text = "g";
             // 
             // fAlarmImpactY
             // 
@@ -345,14 +345,14 @@ namespace IxveFen
             this.fLabelX.Text = "X";
             this.fLabelX.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // label8
+            // fLogImpactXUnits
             // 
-            this.label8.AutoSize = true;
-            this.label8.Location = new System.Drawing.Point(418, 40);
-            this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(13, 13);
-            this.label8.TabIndex = 20;
-            this.label8.Text = "g";
+            this.fLogImpactXUnits.AutoSize = true;
+            this.fLogImpactXUnits.Location = new System.Drawing.Point(418, 40);
+            this.fLogImpactXUnits.Name = "fLogImpactXUnits";
+            this.fLogImpactXUnits.Size = new System.Drawing.Size(13, 13);
+            this.fLogImpactXUnits.TabIndex = 20;
+            this.fLogImpactXUnits.Text = "g";
             // 
             // fLogImpactX
             // 
@@ -426,14 +426,14 @@ namespace IxveFen
             this.fTempMax.Text = "120";
             this.fTempMax.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // label6
+            // fAlarmImpactXUnits
             // 
-            this.label6.AutoSize = true;
-            this.label6.Location = new System.Drawing.Point(329, 40);
-            this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(13, 13);
-            this.label6.TabIndex = 5;
-            this.label6.Text = "g";
+            this.fAlarmImpactXUnits.AutoSize = true;
+            this.fAlarmImpactXUnits.Location = new System.Drawing.Point(329, 40);
+            this.fAlarmImpactXUnits.Name = "fAlarmImpactXUnits";
+            this.fAlarmImpactXUnits.Size = new System.Drawing.Size(13, 13);
+            this.fAlarmImpactXUnits.TabIndex = 5;
+            this.fAlarmImpactXUnits.Text = "g";
             // 
             // fTempMinUnits
             // 

@@ -103,7 +103,7 @@ namespace IxveFen
             fEndDate.Value = tomorrow.Date;
             fStartTime.Value = now;
             // Only the time-of-day part of this value is read back.
-            fEndTime.Value = tomorrow; ;
+            fEndTime.Value = tomorrow;
         }
 
         // A zone's value packs hours and minutes as hh * 100 + mm, so 530 is 5.5 hours and -430 is
@@ -192,7 +192,7 @@ namespace IxveFen
             DialogResult = DialogResult.Cancel;
         }
 
-        private void groupBox2_Enter(object sender, EventArgs e)
+        private void fGroupSetPoints_Enter(object sender, EventArgs e)
         {
 
         }
@@ -207,9 +207,9 @@ namespace IxveFen
 
 
         // On user making any change, hide "warning" indicator
-        private void fEndDateChanged(object sender, EventArgs e)
+        private void fSchedulingChanged(object sender, EventArgs e)
         {
-            // This handler is wired to every date, time and zone control, not just the end date.
+            // This handler is wired to every date, time and zone control.
             fDateWarningPic.Visible = false;
         }
     }
