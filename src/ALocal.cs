@@ -87,7 +87,7 @@ namespace IxveFen {
                         else {
                             string value = worksheet.Cells[j, i].StringValue;
                             // A repeated key in column 0 makes Add throw, and so does a repeated
-                            // language code at line 375.
+                            // language code in row 0.
                             dictionary.Add(key, value);
                         }
                     }

@@ -13,27 +13,27 @@ namespace IxveFen
             outputStream.WriteByte((byte)MissionCommand.SetMinTemp);
             // Each record is a tag byte, a length byte, then exactly that many payload bytes; the
             // length must match the bytes that follow.
-            outputStream.WriteByte((byte)1);
+            outputStream.WriteByte(1);
             // Rounds to the nearest whole degree, below zero too: 22.6 is stored as 23 and -5.4 as
             // -5 (0xFB), which the device reads back as a signed byte.
             outputStream.WriteByte((byte)(int)Math.Round(minTempDegC, MidpointRounding.AwayFromZero));
 
             outputStream.WriteByte((byte)MissionCommand.SetMaxTemp);
-            outputStream.WriteByte((byte)1);
+            outputStream.WriteByte(1);
             outputStream.WriteByte((byte)(int)Math.Round(maxTempDegC, MidpointRounding.AwayFromZero));
 
             outputStream.WriteByte((byte)MissionCommand.SetLogDeltaTemp);
-            outputStream.WriteByte((byte)1);
+            outputStream.WriteByte(1);
             outputStream.WriteByte((byte)(int)Math.Round(deltaTempDegC, MidpointRounding.AwayFromZero));
 
             outputStream.WriteByte((byte)MissionCommand.SetImpactAlarmThreshold);
             // One byte per axis, in the order X, Y, Z.
-            outputStream.WriteByte((byte)3);
+            outputStream.WriteByte(3);
             outputStream.WriteByte((byte)(impactAlarmXGs + 0.5));
             outputStream.WriteByte((byte)(impactAlarmYGs + 0.5));
             outputStream.WriteByte((byte)(impactAlarmZGs + 0.5));
             outputStream.WriteByte((byte)MissionCommand.SetImpactLogThreshold);
-            outputStream.WriteByte((byte)3);
+            outputStream.WriteByte(3);
             outputStream.WriteByte((byte)(impactLogXGs + 0.5));
             outputStream.WriteByte((byte)(impactLogYGs + 0.5));
             outputStream.WriteByte((byte)(impactLogZGs + 0.5));
@@ -47,8 +47,8 @@ namespace IxveFen
             WriteDateTime(outputStream, endDateUtc);
 
             // Two zero bytes follow the last record and close the list.
-            outputStream.WriteByte((byte)0);
-            outputStream.WriteByte((byte)0);
+            outputStream.WriteByte(0);
+            outputStream.WriteByte(0);
 
             // Flush so every record reaches the stream before the caller uses it.
             outputStream.Flush();

@@ -44,16 +44,16 @@ namespace FactoryTool
                 resultBits.Add(resultBits[i - 32] ^ resultBits[i - 64]);
             // Scrambling runs after the check bits are added, so the check bits get mixed too.
             ScrambleBits(resultBits);
-            List<byte> temp = new List<byte>();
+            List<byte> resultBytes = new List<byte>();
             for (int byteNum = 0; byteNum < resultBits.Count / 8; byteNum++)
             {
                 byte resultByte = 0;
                 for (byte i = 0; i < 8; i++)
                     if (resultBits[byteNum * 8 + i])
                         resultByte |= (byte)(1 << i);
-                temp.Add(resultByte);
+                resultBytes.Add(resultByte);
             }
-            return temp.ToArray();
+            return resultBytes.ToArray();
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace FactoryTool
         {
             // With 28 symbols, log2(28) is about 4.81, and 32 / 4.81 rounds up to 7 characters per
             // 32-bit word, so a full serial is 21 characters.
-            return (int)(double)(Math.Ceiling(32 / (Math.Log((double)kAlphabet.Length) / Math.Log(2))));
+            return (int)Math.Ceiling(32 / (Math.Log(kAlphabet.Length) / Math.Log(2)));
         }
 
         internal static byte[] GetSerialNumBytes(string serialNum)
@@ -240,7 +240,7 @@ namespace FactoryTool
             DateTime datestampBase = new DateTime(2014, 1, 1);
             // Inverse of GetDatestampFromDate. For example, 26 gives "Mar 2016" in the current
             // culture.
-            datestampBase = datestampBase.AddMonths((int)datestamp);
+            datestampBase = datestampBase.AddMonths(datestamp);
             return datestampBase.ToString("MMM yyyy");
         }
     }
